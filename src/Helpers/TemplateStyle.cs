@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace eSprawozdania.Excel.Helpers
+{
+	/// <summary>
+	/// Holds no members.
+	/// </summary>
+	class TemplateStyle
+	{
+	}
+}
