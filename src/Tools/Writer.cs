@@ -180,7 +180,7 @@ namespace eSprawozdania.Excel.Tools
         internal void SetCellFormat(int rowIndex, int columnIndex, CellStyle cellStyle, int rowCount = 1, int columnCount = 1)
         {
             Sheet worksheet = xlPackage.Workbook.Worksheets[WorksheetIndex];
-            if (cellStyle == CellStyle.Heading)
+            if (cellStyle == CellStyle.Header)
             {
                 worksheet.Cells[rowIndex, columnIndex, rowIndex + rowCount - 1, columnIndex + columnCount - 1].Style.Fill.PatternType = ExcelFillStyle.Solid;
                 worksheet.Cells[rowIndex, columnIndex, rowIndex + rowCount - 1, columnIndex + columnCount - 1].Style.Fill.BackgroundColor.SetColor(Color.FromArgb(255, 31, 73, 125));
@@ -305,6 +305,14 @@ namespace eSprawozdania.Excel.Tools
                 result += worksheet.Column((int)i).Width;
             }
             return result;
+        }
+
+        /// <summary>
+        /// Width of the one column at columnIndex.
+        /// </summary>
+        internal double GetColumnWidth(int columnIndex)
+        {
+            return xlPackage.Workbook.Worksheets[WorksheetIndex].Column(columnIndex).Width;
         }
 
         internal void SetRowHeight(int rowIndex, int rowCount, double height)

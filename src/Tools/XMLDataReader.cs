@@ -1,6 +1,5 @@
 using eSprawozdania.Excel.Helpers;
 using JPK.Helpers;
-using OfficeOpenXml;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using eSprawozdania.Excel.ExcelHelpers;
 using System.Collections.Generic;
 using System;
 
