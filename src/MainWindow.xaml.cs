@@ -238,6 +238,7 @@ namespace eSprawozdania.Excel
 
         private void helpLink_button_Click(object sender, RoutedEventArgs e)
         {
+            MessageBox.Show("1. Kliknij \"Wybierz...\" i wskaż plik XML sprawozdania finansowego.\n2. Kliknij \"Eksportuj\".\n3. Wybierz miejsce i nazwę folderu, który zostanie utworzony.\n\nW folderze zostanie zapisany plik Excel oraz załączone do sprawozdania pliki PDF.", "Pomoc");
         }
 
         private void appLink_button_Click(object sender, RoutedEventArgs e)

@@ -39,6 +39,8 @@ namespace eSprawozdania.Excel.Helpers
 				result = ASI.GetASI();
 			else if (key == "DomMaklerski" || key == "DomMaklerskiWTys")
 				result = DomMaklerski.GetDomMaklerski();
+			else if (key == "SkonsolidowanyDomMaklerski" || key == "SkonsolidowanyDomMaklerskiWTys")
+				result = SkonsolidowanyDomMaklerski.GetSkonsolidowanaJednostkaInna(key);
 			else if (key == "SKOK" || key == "SKOKWTys" || key == "MSKOK" || key == "MSKOKWTys")
 				result = SKOK.GetSKOK();
 			return result;

@@ -17,6 +17,8 @@ namespace eSprawozdania.Excel.Tests
         [InlineData("MSKOK")]
         [InlineData("SkonsolidowanaJednostkaInna")]
         [InlineData("ZakladUbezpieczenWTys")]
+        [InlineData("SkonsolidowanyDomMaklerski", "DodatkoweInformacjeIObjasnieniaDomMaklerski")]
+        [InlineData("SkonsolidowanyDomMaklerskiWTys", "DodatkoweInformacjeIObjasnieniaDomMaklerski")]
         public void EverySectionOfAKindHasALayout(string key, params string[] notLaidOut)
         {
             var codes = HeaderHelper.GetProperties(key).Select(h => h.Code).ToList();
