@@ -500,8 +500,10 @@ namespace eSprawozdania.Excel.Tools
 						// name makes the target equal to the folder itself, which then fails the
 						// prefix check.
 						GeneratePdfFile(path, fileString, fileCombinedPath);
-                        // The file name is written in the same row as the description above it.
+                        // The file name is written in the same row as the description above it,
+                        // and the next attachment goes on the row below.
                         this.Writer.SetCellValue(fileCombinedPath, rowIndex, 3);
+                        rowIndex++;
                     }
                 }
 

@@ -127,5 +127,18 @@ namespace eSprawozdania.Excel.Tests
             Assert.Throws<XmlSchemaValidationException>(() => Export(WriteStatement(xml), folder));
             Assert.Empty(Directory.GetFiles(folder));
         }
+
+        [Fact]
+        public void ListsEveryAttachmentOnItsOwnRow()
+        {
+            string second = "<InformacjaDodatkowa><Opis>Polityka</Opis><Plik><Nazwa>polityka.pdf</Nazwa><Zawartosc>JVBERi0xLjQKJXRlc3QK</Zawartosc></Plik></InformacjaDodatkowa>\n  </DodatkoweInformacjeIObjasnienia>";
+            string xml = File.ReadAllText(Sample).Replace("</DodatkoweInformacjeIObjasnienia>", second);
+            using (var package = Export(WriteStatement(xml), NewFolder()))
+            {
+                var notes = package.Workbook.Worksheets["Dodat. inform. i objaśnienia"].Cells;
+                Assert.Equal(new object[] { "1", "Zasady rachunkowości", "zasady.pdf" }, new[] { notes[3, 1].Value, notes[3, 2].Value, notes[3, 3].Value });
+                Assert.Equal(new object[] { "2", "Polityka", "polityka.pdf" }, new[] { notes[4, 1].Value, notes[4, 2].Value, notes[4, 3].Value });
+            }
+        }
     }
 }
