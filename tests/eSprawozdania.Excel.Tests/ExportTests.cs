@@ -140,5 +140,15 @@ namespace eSprawozdania.Excel.Tests
                 Assert.Equal(new object[] { "2", "Polityka", "polityka.pdf" }, new[] { notes[4, 1].Value, notes[4, 2].Value, notes[4, 3].Value });
             }
         }
+
+        [Fact]
+        public void RefusesAnAttachmentNamedOutsideTheFolder()
+        {
+            string xml = File.ReadAllText(Sample).Replace("<Nazwa>zasady</Nazwa>", "<Nazwa>../poza</Nazwa>");
+            string folder = NewFolder();
+            Assert.Throws<IOException>(() => Export(WriteStatement(xml), folder));
+            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(folder), "poza.pdf")));
+            Assert.Empty(Directory.GetFiles(folder));
+        }
     }
 }
