@@ -144,7 +144,7 @@ namespace eSprawozdania.Excel
                     // existing folder is reused and the workbook is written into it.
                     DirectoryInfo dirInfo = Directory.CreateDirectory(dlg.FileName);
                     string filePath = System.IO.Path.Combine(dirInfo.FullName, xmlName);
-                    string tempPath = System.IO.Path.GetTempFileName();
+                    string tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
 
                     // The reader and writer hold references to each other: the writer needs the
                     // reader set before CreateFile, and Read fills the workbook through

@@ -115,9 +115,10 @@ namespace eSprawozdania.Excel.Tools
                 xlPackage.Workbook.Worksheets[WorksheetIndex].Cells[rowIndex, columnIndex].Style.Numberformat.Format = "#,##0";
             }
             decimal doubleResult;
-            // The dot is swapped for a comma before parsing with the current culture; text that
-            // still fails to parse is stored as a string so the value is never lost.
-            if (decimal.TryParse(value.Replace(".", ","), out doubleResult))
+            // The dot is swapped for the current culture's decimal separator before parsing with
+            // that culture; text that still fails to parse is stored as a string so the value is
+            // never lost.
+            if (decimal.TryParse(value.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out doubleResult))
             {
                 xlPackage.Workbook.Worksheets[WorksheetIndex].Cells[rowIndex, columnIndex].Value = doubleResult;
             }
@@ -293,14 +294,13 @@ namespace eSprawozdania.Excel.Tools
         }
 
         /// <summary>
-        /// Adds widths of columns 1 to columnCount; columnIndex is not used, so the sum always
-        /// starts at the first column.
+        /// Adds widths of the columnCount columns starting at columnIndex.
         /// </summary>
         internal double GetColumnWidth(int columnIndex, int columnCount)
         {
             Sheet worksheet = xlPackage.Workbook.Worksheets[WorksheetIndex];
             double result = 0;
-            for (int i = 1; i <= columnCount; i++)
+            for (int i = columnIndex; i < columnIndex + columnCount; i++)
             {
                 result += worksheet.Column((int)i).Width;
             }

@@ -578,6 +578,7 @@ namespace eSprawozdania.Excel.Tools
             // Column width is turned into pixels at 7.15 per unit, and the measured height is
             // divided by 19 pixels per line. For example, a height of 57 pixels gives 3 lines.
             double height = Convert.ToDouble(g.MeasureString(text, font, c).Height)/19;
+            font.Dispose(); g.Dispose(); bitmap.Dispose();
 
             // The line count is rounded to the nearest whole number, not up.
             return Math.Round(height);
@@ -593,12 +594,12 @@ namespace eSprawozdania.Excel.Tools
         public double MeasureCellHeight(string text, int row, int column)
         {
             // The bitmap is used only to get a Graphics object for measuring text.
-            Bitmap bitmap = new Bitmap(1, 1);
+            using (Bitmap bitmap = new Bitmap(1, 1))
             // for the start count
-            Graphics g = Graphics.FromImage(bitmap);
+            using (Graphics g = Graphics.FromImage(bitmap))
             // Measures with the cell's own font, so the result follows the style already applied
             // to the cell.
-            Font font = Writer.getCellFont(row, column);
+            using (Font font = Writer.getCellFont(row, column))
             // Returns a height in pixels rather than lines, for a text wrapped to the column
             // width.
             return Convert.ToDouble(g.MeasureString(text, font, Convert.ToInt32(Writer.GetColumnWidth(column) * 7.15d)).Height);
@@ -724,9 +725,9 @@ namespace eSprawozdania.Excel.Tools
                 // height
                 Writer.SetRowHeight(rowIndex + 1, currentCellMerge, expectedMargedHeight * 14.4);
 
-                // The row after the block is sized to the leftover lines; for example, 50 lines
-                // give 50 % 24 = 2 lines, 28.8 points.
-                Writer.SetRowHeight(rowIndex + currentCellMerge, 1, ((rowsMerged % expectedMargedHeight) * 14.4));
+                // The last row of the block is sized to the leftover lines; for example, 50 lines
+                // give 2 lines, 28.8 points, and 48 lines fill it whole.
+                Writer.SetRowHeight(rowIndex + currentCellMerge, 1, (((rowsMerged - 1) % expectedMargedHeight + 1) * 14.4));
 
                 // description
                 Writer.MargeCells(rowIndex, 1, 1, 2);

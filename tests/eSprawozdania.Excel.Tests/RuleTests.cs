@@ -29,11 +29,14 @@ namespace eSprawozdania.Excel.Tests
         }
 
         [Fact]
-        public void EveryKindHasAnEmbeddedSchema()
+        public void EveryKindHasItsOwnEntryAndAnEmbeddedSchema()
         {
             var resources = typeof(XMLDataReader).Assembly.GetManifestResourceNames();
             foreach (JpkType type in Enum.GetValues(typeof(JpkType)))
+            {
+                Assert.Equal(type, JpkProp.Values[type].Type);
                 Assert.Contains(JpkProp.Values[type].XmlSchema, resources);
+            }
         }
 
         [Fact]
@@ -82,6 +85,11 @@ namespace eSprawozdania.Excel.Tests
             Assert.Equal("brak", cells[3, 1].Value);
             Assert.Null(cells[4, 1].Value);
             Assert.Equal("General", cells[4, 1].Style.Numberformat.Format);
+
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            writer.SetCellValueNumber("1234.5", 5, 1);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            Assert.Equal(1234.5m, cells[5, 1].Value);
         }
 
         [Fact]

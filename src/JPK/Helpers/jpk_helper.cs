@@ -361,7 +361,7 @@ namespace JPK.Helpers
                                                                     JpkType.ZakladUbezpieczenWZlotych,
                                                                     new JpkProperties
                                                                         {
-                                                                            Type = JpkType.ZakladUbezpieczenWTysiacach,
+                                                                            Type = JpkType.ZakladUbezpieczenWZlotych,
                                                                             ShortName = "ZakladUbezpieczenWZlotych",
                                                                             Code = "ZakladUbezpieczenWZlotych",
                                                                             Variant = "1",
@@ -376,7 +376,7 @@ namespace JPK.Helpers
                                                                     JpkType.ZakladUbezpieczenWTysiacach,
                                                                     new JpkProperties
                                                                         {
-                                                                            Type = JpkType.ZakladUbezpieczen,
+                                                                            Type = JpkType.ZakladUbezpieczenWTysiacach,
                                                                             ShortName = "ZakladUbezpieczenWTysiacach",
                                                                             Code = "ZakladUbezpieczenWTys",
                                                                             Variant = "1",
