@@ -40,7 +40,7 @@ namespace eSprawozdania.Excel.Helpers
 			else if (key == "DomMaklerski" || key == "DomMaklerskiWTys")
 				result = DomMaklerski.GetDomMaklerski();
 			else if (key == "SkonsolidowanyDomMaklerski" || key == "SkonsolidowanyDomMaklerskiWTys")
-				result = SkonsolidowanyDomMaklerski.GetSkonsolidowanaJednostkaInna(key);
+				result = SkonsolidowanyDomMaklerski.GetSkonsolidowanyDomMaklerski(key);
 			else if (key == "SKOK" || key == "SKOKWTys" || key == "MSKOK" || key == "MSKOKWTys")
 				result = SKOK.GetSKOK();
 			return result;

@@ -10,10 +10,9 @@ namespace eSprawozdania.Excel.Helpers.Headers
     class SkonsolidowanyDomMaklerski
     {
         /// <summary>
-        /// The method name matches SkonsolidowanaJednostkaInna's, but this builds the brokerage
-        /// list. The key is never read.
+        /// Builds the brokerage list. The key is never read.
         /// </summary>
-        public static List<HeaderHelper> GetSkonsolidowanaJednostkaInna(string key)
+        public static List<HeaderHelper> GetSkonsolidowanyDomMaklerski(string key)
         {
             // The cash flow section comes before the equity statement, the reverse of the
             // non-consolidated brokerage order.
