@@ -114,13 +114,13 @@ namespace eSprawozdania.Excel.Tools
             {
                 xlPackage.Workbook.Worksheets[WorksheetIndex].Cells[rowIndex, columnIndex].Style.Numberformat.Format = "#,##0";
             }
-            decimal doubleResult;
+            decimal decimalResult;
             // The dot is swapped for the current culture's decimal separator before parsing with
             // that culture; text that still fails to parse is stored as a string so the value is
             // never lost.
-            if (decimal.TryParse(value.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out doubleResult))
+            if (decimal.TryParse(value.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out decimalResult))
             {
-                xlPackage.Workbook.Worksheets[WorksheetIndex].Cells[rowIndex, columnIndex].Value = doubleResult;
+                xlPackage.Workbook.Worksheets[WorksheetIndex].Cells[rowIndex, columnIndex].Value = decimalResult;
             }
             else
             {
@@ -283,7 +283,7 @@ namespace eSprawozdania.Excel.Tools
         /// <summary>
         /// Merged cells are aligned to the top-left so wrapped text starts at the top of the block.
         /// </summary>
-        internal void MargeCells(int rowIndex, int columnIndex, int rowCount, int columnCount)
+        internal void MergeCells(int rowIndex, int columnIndex, int rowCount, int columnCount)
         {
             Sheet worksheet = xlPackage.Workbook.Worksheets[WorksheetIndex];
             worksheet.Cells[rowIndex, columnIndex, rowIndex + rowCount - 1, columnIndex + columnCount - 1].Merge = true;
@@ -302,7 +302,7 @@ namespace eSprawozdania.Excel.Tools
             double result = 0;
             for (int i = columnIndex; i < columnIndex + columnCount; i++)
             {
-                result += worksheet.Column((int)i).Width;
+                result += worksheet.Column(i).Width;
             }
             return result;
         }

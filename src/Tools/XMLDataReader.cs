@@ -214,7 +214,7 @@ namespace eSprawozdania.Excel.Tools
 									// argument order differs between the two.
 									this.Writer.SetCellFormat(rowIndex, 1, 1, CellStyle.Warning);
 									// Merges the notice across the first three columns of its row.
-									this.Writer.MargeCells(rowIndex, 1, 1, 3);
+									this.Writer.MergeCells(rowIndex, 1, 1, 3);
 									// The demo notice takes a row of its own, so the section
 									// header in demo mode is written on row 2 instead of row 1.
 									rowIndex++;
@@ -730,10 +730,10 @@ namespace eSprawozdania.Excel.Tools
                 Writer.SetRowHeight(rowIndex + currentCellMerge, 1, (((rowsMerged - 1) % expectedMargedHeight + 1) * 14.4));
 
                 // description
-                Writer.MargeCells(rowIndex, 1, 1, 2);
+                Writer.MergeCells(rowIndex, 1, 1, 2);
 
                 // offset
-                Writer.MargeCells(rowIndex + 1, 1, currentCellMerge, 2);
+                Writer.MergeCells(rowIndex + 1, 1, currentCellMerge, 2);
 
                 // description
                 Writer.SetCellValue((description ?? ""), rowIndex, 1);
@@ -956,7 +956,7 @@ namespace eSprawozdania.Excel.Tools
                         // description.
                         Writer.SetCellValueNumber(A, rowBeginning, 2);      //Value A
                         // The value is merged across columns 2 to 4.
-                        Writer.MargeCells(rowBeginning, 2, 1, 3);
+                        Writer.MergeCells(rowBeginning, 2, 1, 3);
                     }
                     // The style follows the depth of this element.
                     Writer.SetCellFormat(rowBeginning, 1, 4, depth);            //set styles
@@ -1127,7 +1127,7 @@ namespace eSprawozdania.Excel.Tools
                                 Writer.SetCellValue(description ?? "", rowIndex, 1);
                                 Writer.SetCellIndentation(depth - 2, rowIndex, 1);
                                 // Merges the label across the three amount rows.
-                                Writer.MargeCells(rowIndex, 1, 3, 1);
+                                Writer.MergeCells(rowIndex, 1, 3, 1);
                             }
 
                             // set value to current cell B
@@ -1244,7 +1244,7 @@ namespace eSprawozdania.Excel.Tools
 							// A single amount without A, B and C parts takes one row.
 							Writer.SetCellIndentation(depth - 2, rowIndex, 1);
 							// The label spans columns 1 and 2.
-							Writer.MargeCells(rowIndex, 1, 1, 2);
+							Writer.MergeCells(rowIndex, 1, 1, 2);
 
 							if (!AppConfig.Client.IsDemo)
 							{
@@ -1292,7 +1292,7 @@ namespace eSprawozdania.Excel.Tools
                         Writer.SetCellIndentation(depth - 2, rowIndex, 1);
                         // The name is merged down four rows, covering both the label and the
                         // amount rows.
-                        Writer.MargeCells(rowIndex, 1, 4, 1);
+                        Writer.MergeCells(rowIndex, 1, 4, 1);
                     }
                     else
                     {
