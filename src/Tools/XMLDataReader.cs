@@ -133,7 +133,7 @@ namespace eSprawozdania.Excel.Tools
 
 
 			// Get defined elements from SchemaSettings
-			List<string> DefinedElements = XmlInfo.DefinedElements(basicInfo.Type);
+			List<string> definedElements = XmlInfo.DefinedElements(basicInfo.Type);
 
 			// read main xsd file
 			readerSettings_AddSchema(null, JpkProp.Values[JpkProp.GetEnumType(basicInfo.Type, basicInfo.WersjaSchemy)].XmlSchema);
@@ -172,7 +172,7 @@ namespace eSprawozdania.Excel.Tools
 
 					// Only element starts named in the defined list begin a section; end tags of
 					// the same names are ignored.
-					if (DefinedElements.Contains(reader.LocalName) && reader.NodeType != XmlNodeType.EndElement)
+					if (definedElements.Contains(reader.LocalName) && reader.NodeType != XmlNodeType.EndElement)
 					{
 						// array of headers and headers title
 						List<HeaderHelper> headers = HeaderHelper.GetProperties(basicInfo.Type);
@@ -324,7 +324,7 @@ namespace eSprawozdania.Excel.Tools
 		/// </summary>
 		private void SetFrontPage()
 		{
-			// add wonder worksheet
+			// add front page worksheet
 			this.Writer.AddWorksheet("Nagłówek", basicInfo);
 
 			// set worksheet column width
@@ -571,13 +571,13 @@ namespace eSprawozdania.Excel.Tools
             Graphics g = Graphics.FromImage(bitmap);
 
             // get width of 1 row
-            int c = Convert.ToInt32(width * 7.15d);
+            int widthInPixels = Convert.ToInt32(width * 7.15d);
             // Calibri 11 is used as the reference font for measuring.
             Font font = new Font("Calibri", 11);
 
             // Column width is turned into pixels at 7.15 per unit, and the measured height is
             // divided by 19 pixels per line. For example, a height of 57 pixels gives 3 lines.
-            double height = Convert.ToDouble(g.MeasureString(text, font, c).Height)/19;
+            double height = Convert.ToDouble(g.MeasureString(text, font, widthInPixels).Height)/19;
             font.Dispose(); g.Dispose(); bitmap.Dispose();
 
             // The line count is rounded to the nearest whole number, not up.
@@ -619,7 +619,7 @@ namespace eSprawozdania.Excel.Tools
             // is written out at that point.
             string oldLocalName = null;
             // The documentation of the current element, used as the row label.
-            string countDescription = null;
+            string description = null;
             // The element depth, used to indent the label.
             int depth = 0;
 
@@ -640,12 +640,12 @@ namespace eSprawozdania.Excel.Tools
                         if(oldLocalName != null && oldLocalName != reader.LocalName)
                         {
                             // WriteWprowadzenie returns the next free row after any merged block.
-                            rowIndex = WriteWprowadzenie(rowIndex, value, countDescription, depth);
+                            rowIndex = WriteWprowadzenie(rowIndex, value, description, depth);
                             value = string.Empty;
 
                         }
                         // The label is read when the element starts, before its text.
-                        countDescription = XmlHelper.getDocumentation(reader);
+                        description = XmlHelper.getDocumentation(reader);
 
                         // get cell identifier depth
                         depth = reader.Depth;
@@ -680,7 +680,7 @@ namespace eSprawozdania.Excel.Tools
             }
 
             // Writes the last collected element, which no element change wrote.
-            rowIndex = WriteWprowadzenie(rowIndex, value, countDescription, depth);
+            rowIndex = WriteWprowadzenie(rowIndex, value, description, depth);
         }
 
         /// <summary>
@@ -699,15 +699,15 @@ namespace eSprawozdania.Excel.Tools
 
             // A single block holds at most 24 lines. Longer values go into a description row
             // followed by a merged block below it.
-            int expectedMargedHeight = 24;
+            int expectedMergedHeight = 24;
             // The number of rows the entry takes; a short entry takes one.
             int currentCellMerge = 1;
 
             // Only values longer than 24 lines get the split layout.
-            if (rowsCountForCurrentValue > expectedMargedHeight)
+            if (rowsCountForCurrentValue > expectedMergedHeight)
             {
                 // move one cell down - colluding withto description title and content
-                currentCellMerge = (int)Math.Ceiling((double)rowsMerged / expectedMargedHeight);
+                currentCellMerge = (int)Math.Ceiling((double)rowsMerged / expectedMergedHeight);
             }
 
 
@@ -716,18 +716,18 @@ namespace eSprawozdania.Excel.Tools
             if (currentCellMerge > 1)
             {
                 // get the height for description cell
-                int descriptionMAxLines = (int)MeasureTextHeight(description, Writer.GetColumnWidth(1, 2));
+                int descriptionMaxLines = (int)MeasureTextHeight(description, Writer.GetColumnWidth(1, 2));
 
                 // Row heights use 14.4 points per line; for example, 3 description lines give a
                 // height of 43.2.
-                Writer.SetRowHeight(rowIndex, currentCellMerge, descriptionMAxLines * 14.4);
+                Writer.SetRowHeight(rowIndex, currentCellMerge, descriptionMaxLines * 14.4);
 
                 // height
-                Writer.SetRowHeight(rowIndex + 1, currentCellMerge, expectedMargedHeight * 14.4);
+                Writer.SetRowHeight(rowIndex + 1, currentCellMerge, expectedMergedHeight * 14.4);
 
                 // The last row of the block is sized to the leftover lines; for example, 50 lines
                 // give 2 lines, 28.8 points, and 48 lines fill it whole.
-                Writer.SetRowHeight(rowIndex + currentCellMerge, 1, (((rowsMerged - 1) % expectedMargedHeight + 1) * 14.4));
+                Writer.SetRowHeight(rowIndex + currentCellMerge, 1, (((rowsMerged - 1) % expectedMergedHeight + 1) * 14.4));
 
                 // description
                 Writer.MergeCells(rowIndex, 1, 1, 2);
@@ -802,7 +802,7 @@ namespace eSprawozdania.Excel.Tools
             string c = string.Empty;
             // Holds NazwaPozycji, which replaces the schema description as the row label when
             // present.
-            string LocalName = string.Empty;
+            string nazwaPozycji = string.Empty;
 
             // The depth of the starting element, used both for indentation and for the row style.
             int depth = reader.Depth;
@@ -844,7 +844,7 @@ namespace eSprawozdania.Excel.Tools
                     if (reader.LocalName.Equals("NazwaPozycji") && reader.NodeType == XmlNodeType.Element)
                     {
                         // ReadString advances the reader to the end of the element.
-                        LocalName = reader.ReadString();
+                        nazwaPozycji = reader.ReadString();
                     }
 
                     // Each amount element is matched by its exact local name.
@@ -868,7 +868,7 @@ namespace eSprawozdania.Excel.Tools
                         // An element that is not an amount and not a structure node marks the
                         // start of the next position, so the amounts collected so far belong to
                         // the current one.
-                        string _description = (!string.IsNullOrEmpty(LocalName) ? LocalName : description);
+                        string _description = (!string.IsNullOrEmpty(nazwaPozycji) ? nazwaPozycji : description);
 
                         //write A, B and C values to excel
                         Writer.SetCellValue((_description ?? ""), rowIndex, 1);                     //description
@@ -919,9 +919,9 @@ namespace eSprawozdania.Excel.Tools
             string description = XmlHelper.getDocumentation(reader);
 
             // The described value; the XML text is read only for non-demo clients.
-            string A = string.Empty;
+            string a = string.Empty;
             // This stays empty, so the label always comes from the schema description.
-            string LocalName = string.Empty;
+            string nazwaPozycji = string.Empty;
 
             // get document depth to add indentation
             int depth = reader.Depth;
@@ -938,7 +938,7 @@ namespace eSprawozdania.Excel.Tools
                 if (reader.LocalName.Equals("TRUMajatekOpis") || reader.LocalName.Equals("TRUZycie_Opis"))
                 {
                     //write A, B and C values to excel
-                    string _description = (!string.IsNullOrEmpty(LocalName) ? LocalName : description);
+                    string _description = (!string.IsNullOrEmpty(nazwaPozycji) ? nazwaPozycji : description);
 
                     // rowBeginning is fixed at 2, so a second description element overwrites the
                     // first.
@@ -951,10 +951,10 @@ namespace eSprawozdania.Excel.Tools
                     {
                         // ReadString advances the reader, so the next Read starts after the
                         // description.
-                        A = reader.ReadString();
+                        a = reader.ReadString();
                         // The value is written through SetCellValueNumber even though it is a
                         // description.
-                        Writer.SetCellValueNumber(A, rowBeginning, 2);      //Value A
+                        Writer.SetCellValueNumber(a, rowBeginning, 2);      //Value A
                         // The value is merged across columns 2 to 4.
                         Writer.MergeCells(rowBeginning, 2, 1, 3);
                     }
@@ -1051,28 +1051,28 @@ namespace eSprawozdania.Excel.Tools
             // The documentation of the current element, used as the row label.
             string description = XmlHelper.getDocumentation(reader);
 
-            // flag if value is not nullable
-            bool nonNullable;
+            // flag for a user position (PozycjaUzytkownika)
+            bool isPozycjaUzytkownika;
 
             // User positions get their label from NazwaPozycji, so the description label is not
             // written for them.
             if (reader.LocalName.Equals("PozycjaUzytkownika"))
             {
                 // The label comes from NazwaPozycji instead.
-                nonNullable = true;
+                isPozycjaUzytkownika = true;
             }
             else
             {
                 // Other positions use the schema description as the label.
-                nonNullable = false;
+                isPozycjaUzytkownika = false;
             }
 
             // arrays of objects
-            KwotaABC Kwota = new KwotaABC();
+            KwotaABC kwotaRB = new KwotaABC();
             // The comparison-year amounts (RP) go in column 4.
-            KwotaABC Kwota2 = new KwotaABC();
+            KwotaABC kwotaRP = new KwotaABC();
             // The legal basis; it is written only when an article is present.
-            PodstawaPrawna podaspraw = new PodstawaPrawna();
+            PodstawaPrawna podstawaPrawna = new PodstawaPrawna();
 
             // The depth of the element, used to indent the label.
             int depth = reader.Depth;
@@ -1099,14 +1099,14 @@ namespace eSprawozdania.Excel.Tools
                     {
                         // readKwotaABC returns with the reader on the first element that is not an
                         // amount, so the checks below look at that element.
-                        Kwota = readKwotaABC(ref reader);
+                        kwotaRB = readKwotaABC(ref reader);
 
                         // The legal basis is optional and read only if it comes next.
                         if (reader.LocalName.Equals("PodstawaPrawna"))
                         {
-                            // podatekPodsPrawna leaves the reader on the element that follows the
+                            // readPodstawaPrawna leaves the reader on the element that follows the
                             // basis.
-                            podaspraw = podatekPodsPrawna(ref reader);
+                            podstawaPrawna = readPodstawaPrawna(ref reader);
                         }
 
                         // RP
@@ -1114,14 +1114,14 @@ namespace eSprawozdania.Excel.Tools
                         {
                             // RP is read only if it follows RB (or the legal basis), so it must
                             // come after them.
-                            Kwota2 = readKwotaABC(ref reader);
+                            kwotaRP = readKwotaABC(ref reader);
                         }
 
                         // Check if all four values are valid
-                        if (Kwota.KwotaA != null)
+                        if (kwotaRB.KwotaA != null)
                         {
-                            // set description if nonnullable
-                            if (!nonNullable)
+                            // set description unless it is a user position
+                            if (!isPozycjaUzytkownika)
                             {
                                 // Merged three rows down, covering the A, B and C rows.
                                 Writer.SetCellValue(description ?? "", rowIndex, 1);
@@ -1131,23 +1131,23 @@ namespace eSprawozdania.Excel.Tools
                             }
 
                             // set value to current cell B
-                            if (!string.IsNullOrEmpty(Kwota.KwotaADescription) && !AppConfig.Client.IsDemo)
+                            if (!string.IsNullOrEmpty(kwotaRB.KwotaADescription) && !AppConfig.Client.IsDemo)
                             {
                                 // Non-demo uses the RB description and falls back to the RP one
                                 // when it is empty.
-                                Writer.SetCellValue(Kwota.KwotaADescription ?? "", rowIndex, 2);
+                                Writer.SetCellValue(kwotaRB.KwotaADescription ?? "", rowIndex, 2);
                             }
                             else
                             {
                                 // Demo clients always take the description from RP.
-                                Writer.SetCellValue(Kwota2.KwotaADescription ?? "", rowIndex, 2);
+                                Writer.SetCellValue(kwotaRP.KwotaADescription ?? "", rowIndex, 2);
                             }
 
                             if (!AppConfig.Client.IsDemo)
                             {
                                 // RB amounts go in column 3 and RP amounts in column 4.
-                                Writer.SetCellValueNumber(Kwota.KwotaA, rowIndex, 3);
-                                Writer.SetCellValueNumber(Kwota2.KwotaA, rowIndex, 4);
+                                Writer.SetCellValueNumber(kwotaRB.KwotaA, rowIndex, 3);
+                                Writer.SetCellValueNumber(kwotaRP.KwotaA, rowIndex, 4);
                                 // Only the first row's description and amount are bold.
                                 Writer.SetBold(rowIndex, 2);
                                 // Column 3 of the first row is bold as well.
@@ -1161,22 +1161,22 @@ namespace eSprawozdania.Excel.Tools
                             rowIndex++;
 
                             // set value to current cell B
-                            if (!string.IsNullOrEmpty(Kwota.KwotaBDescription) && !AppConfig.Client.IsDemo)
+                            if (!string.IsNullOrEmpty(kwotaRB.KwotaBDescription) && !AppConfig.Client.IsDemo)
                             {
                                 // The B row takes the RB description when there is one.
-                                Writer.SetCellValue(Kwota.KwotaBDescription ?? "", rowIndex, 2);
+                                Writer.SetCellValue(kwotaRB.KwotaBDescription ?? "", rowIndex, 2);
                             }
                             else
                             {
                                 // Otherwise the RP description is used.
-                                Writer.SetCellValue(Kwota2.KwotaBDescription ?? "", rowIndex, 2);
+                                Writer.SetCellValue(kwotaRP.KwotaBDescription ?? "", rowIndex, 2);
                             }
 
                             if (!AppConfig.Client.IsDemo)
                             {
                                 // RB goes in column 3 and RP in column 4.
-                                Writer.SetCellValueNumber(Kwota.KwotaB, rowIndex, 3);
-                                Writer.SetCellValueNumber(Kwota2.KwotaB, rowIndex, 4);
+                                Writer.SetCellValueNumber(kwotaRB.KwotaB, rowIndex, 3);
+                                Writer.SetCellValueNumber(kwotaRP.KwotaB, rowIndex, 4);
                             }
 
                             // All four columns of the row get the same style.
@@ -1186,22 +1186,22 @@ namespace eSprawozdania.Excel.Tools
                             rowIndex++;
 
                             // set value to current cell B1
-                            if (!string.IsNullOrEmpty(Kwota.KwotaCDescription) && !AppConfig.Client.IsDemo)
+                            if (!string.IsNullOrEmpty(kwotaRB.KwotaCDescription) && !AppConfig.Client.IsDemo)
                             {
                                 // The C row takes the RB description when there is one.
-                                Writer.SetCellValue(Kwota.KwotaCDescription ?? "", rowIndex, 2);
+                                Writer.SetCellValue(kwotaRB.KwotaCDescription ?? "", rowIndex, 2);
                             }
                             else
                             {
                                 // Otherwise the RP description is used.
-                                Writer.SetCellValue(Kwota2.KwotaCDescription ?? "", rowIndex, 2);
+                                Writer.SetCellValue(kwotaRP.KwotaCDescription ?? "", rowIndex, 2);
                             }
 
                             if (!AppConfig.Client.IsDemo)
                             {
                                 // RB goes in column 3 and RP in column 4.
-                                Writer.SetCellValueNumber(Kwota.KwotaC, rowIndex, 3);
-                                Writer.SetCellValueNumber(Kwota2.KwotaC, rowIndex, 4);
+                                Writer.SetCellValueNumber(kwotaRB.KwotaC, rowIndex, 3);
+                                Writer.SetCellValueNumber(kwotaRP.KwotaC, rowIndex, 4);
                             }
 
                             // All four columns of the row get the same style.
@@ -1210,13 +1210,13 @@ namespace eSprawozdania.Excel.Tools
                             // move down
                             rowIndex++;
 							// Amounts are reset so that nothing carries over to the next item.
-							Kwota = new KwotaABC();
+							kwotaRB = new KwotaABC();
 							// The RP amounts are reset too.
-							Kwota2 = new KwotaABC();
+							kwotaRP = new KwotaABC();
 
 
-							// write Perspawpa
-							if (!string.IsNullOrEmpty(podaspraw.Artykul))
+							// write PodstawaPrawna
+							if (!string.IsNullOrEmpty(podstawaPrawna.Artykul))
 							{
 								// In demo mode the legal-basis row is styled but left empty.
 								if (!AppConfig.Client.IsDemo)
@@ -1224,7 +1224,7 @@ namespace eSprawozdania.Excel.Tools
 									// The label lists the order of the parts in the joined text.
 									Writer.SetCellValue("Podstawa prawna (Artykuł, Ustęp*, Punkt*, Litera*)", rowIndex, 2);
 									// getString returns the joined legal-basis text.
-									Writer.SetCellValue(podaspraw.getString() ?? "", rowIndex, 3);
+									Writer.SetCellValue(podstawaPrawna.getString() ?? "", rowIndex, 3);
 								}
 
 								// The legal-basis row gets the same style as the amount rows.
@@ -1233,7 +1233,7 @@ namespace eSprawozdania.Excel.Tools
 								// move down
 								rowIndex++;
 								// Reset so the basis is not written again for the next item.
-								podaspraw = new PodstawaPrawna();
+								podstawaPrawna = new PodstawaPrawna();
 
 							}
 						}
@@ -1250,10 +1250,10 @@ namespace eSprawozdania.Excel.Tools
 							{
 								// Kwota holds the plain text amount when the element has no A, B
 								// or C parts.
-								Writer.SetCellValueNumber(Kwota.Kwota, rowIndex, 3);
+								Writer.SetCellValueNumber(kwotaRB.Kwota, rowIndex, 3);
 								Writer.SetBold(rowIndex, 3);
 								// The RP plain amount goes in column 4.
-								Writer.SetCellValueNumber(Kwota2.Kwota, rowIndex, 4);
+								Writer.SetCellValueNumber(kwotaRP.Kwota, rowIndex, 4);
 							}
 
 							// All four columns of the row get the same style.
@@ -1307,7 +1307,7 @@ namespace eSprawozdania.Excel.Tools
         }
 
         /// <summary>
-        /// Wykup PodatekPozUszczeg
+        /// Read NazwaPozycji
         /// </summary>
         /// <param name="reader"></param>
         /// <returns></returns>
@@ -1337,14 +1337,14 @@ namespace eSprawozdania.Excel.Tools
             return value;
         }
         /// <summary>
-        /// Wykup PodatekPovsPrawna
+        /// Read PodstawaPrawna
         /// </summary>
         /// <param name="reader"></param>
         /// <returns></returns>
-        private PodstawaPrawna podatekPodsPrawna(ref XmlReader reader)
+        private PodstawaPrawna readPodstawaPrawna(ref XmlReader reader)
         {
             // The parts of the legal basis that are missing stay unset.
-            PodstawaPrawna podatek = new PodstawaPrawna();
+            PodstawaPrawna podstawaPrawna = new PodstawaPrawna();
 
             // Reads Art, Ust, Pkt and Lit elements until some other element appears.
             while (reader.Read())
@@ -1359,24 +1359,24 @@ namespace eSprawozdania.Excel.Tools
                     if (reader.LocalName.Equals("Art") && reader.NodeType == XmlNodeType.Element)
                     {
                         // ReadString moves the reader on to the node after the element.
-                        podatek.Artykul = reader.ReadString();
+                        podstawaPrawna.Artykul = reader.ReadString();
                     }
                     // B
                     else if (reader.LocalName.Equals("Ust") && reader.NodeType == XmlNodeType.Element)
                     {
                         // Ustep is filled from Ust.
-                        podatek.Ustep = reader.ReadString();
+                        podstawaPrawna.Ustep = reader.ReadString();
                     }
                     // C
                     else if (reader.LocalName.Equals("Pkt") && reader.NodeType == XmlNodeType.Element)
                     {
                         // Punkt is filled from Pkt.
-                        podatek.Punkt = reader.ReadString();
+                        podstawaPrawna.Punkt = reader.ReadString();
                     }
                     else if (reader.LocalName.Equals("Lit") && reader.NodeType == XmlNodeType.Element)
                     {
                         // Litera is filled from Lit.
-                        podatek.Litera = reader.ReadString();
+                        podstawaPrawna.Litera = reader.ReadString();
                     }
                     else
                     {
@@ -1388,11 +1388,11 @@ namespace eSprawozdania.Excel.Tools
             }
 
             // The caller checks Artykul to decide whether the basis is written.
-            return podatek;
+            return podstawaPrawna;
         }
 
         /// <summary>
-        /// Read KwotaABG
+        /// Read KwotaABC
         /// </summary>
         /// <param name="reader"></param>
         private KwotaABC readKwotaABC(ref XmlReader reader)
@@ -1402,7 +1402,7 @@ namespace eSprawozdania.Excel.Tools
             XmlHelper.getDocumentation(reader);
             // Fields not found in the XML stay null; a null KwotaA makes the caller use the plain
             // amount layout.
-            KwotaABC KwotaABC = new KwotaABC();
+            KwotaABC kwota = new KwotaABC();
             // Reads amounts until an element that is not an amount appears.
             while (reader.Read())
             {
@@ -1417,20 +1417,20 @@ namespace eSprawozdania.Excel.Tools
                     {
                         // The documentation is read after ReadString has moved the reader, so it
                         // comes from the node that follows the amount.
-                        KwotaABC.KwotaA = reader.ReadString();
-                        KwotaABC.KwotaADescription = XmlHelper.getDocumentation(reader);
+                        kwota.KwotaA = reader.ReadString();
+                        kwota.KwotaADescription = XmlHelper.getDocumentation(reader);
                     }
                     else if (reader.LocalName.Equals("KwotaB") && reader.NodeType == XmlNodeType.Element)
                     {
                         // The same applies to the B amount.
-                        KwotaABC.KwotaB = reader.ReadString();
-                        KwotaABC.KwotaBDescription = XmlHelper.getDocumentation(reader);
+                        kwota.KwotaB = reader.ReadString();
+                        kwota.KwotaBDescription = XmlHelper.getDocumentation(reader);
                     }
                     else if ((reader.LocalName.Equals("KwotaC") || reader.LocalName.Equals("KwotaB1")) && reader.NodeType == XmlNodeType.Element)
                     {
                         // KwotaB1 fills the C slot, as it does in ReadStandard.
-                        KwotaABC.KwotaC = reader.ReadString();
-                        KwotaABC.KwotaCDescription = XmlHelper.getDocumentation(reader);
+                        kwota.KwotaC = reader.ReadString();
+                        kwota.KwotaCDescription = XmlHelper.getDocumentation(reader);
                     }
                     else if (!reader.LocalName.Equals("Kwota"))
                     {
@@ -1442,11 +1442,11 @@ namespace eSprawozdania.Excel.Tools
                 else if (reader.NodeType == XmlNodeType.Text)
                 {
                     // A plain text amount without A, B or C parts is stored in Kwota.
-                    KwotaABC.Kwota = reader.ReadString();
+                    kwota.Kwota = reader.ReadString();
                 }
             }
             // The reader is left on the node that ended the amounts.
-            return KwotaABC;
+            return kwota;
 
         }
     }
