@@ -76,7 +76,7 @@ namespace eSprawozdania.Excel
             {
                 // A null WebServiceConfig is passed on purpose, and CrashHandler decides how to
                 // handle it.
-                CrashHandler.Crash.Create(this.exception, this.message, (CrashHandler.WebServiceConfig)null).Send();
+                CrashHandler.Crash.Create(this.exception, this.message, null).Send();
             }
             catch
             {

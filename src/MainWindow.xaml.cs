@@ -52,8 +52,7 @@ namespace eSprawozdania.Excel
 
             if (dlg.ShowDialog() == true)
             {
-                string xmlFilename = dlg.FileName;
-                xmlFilePath_TextBox.Text = xmlFilename;
+                xmlFilePath_TextBox.Text = dlg.FileName;
                 // ScrollToEnd keeps the start of a long path from hiding the file name; the caret
                 // and offset steps below scroll the text box to the last character as well.
                 xmlFilePath_TextBox.ScrollToEnd(); // Rozwiązuje problem z przycinaniem do lewej strony
@@ -135,7 +134,6 @@ namespace eSprawozdania.Excel
                 /* Save file dialog */
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.OverwritePrompt = false;
-                dlg.OverwritePrompt = false;
                 dlg.FileName = GetDefaultFolderName();
                 string xmlName = GetDefaultXmlName();
                 if (dlg.ShowDialog() == true)
@@ -144,7 +142,6 @@ namespace eSprawozdania.Excel
                     // existing folder is reused and the workbook is written into it.
                     DirectoryInfo dirInfo = Directory.CreateDirectory(dlg.FileName);
                     string filePath = System.IO.Path.Combine(dirInfo.FullName, xmlName);
-                    string tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
 
                     // The reader and writer hold references to each other: the writer needs the
                     // reader set before CreateFile, and Read fills the workbook through
