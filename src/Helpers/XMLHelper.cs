@@ -83,11 +83,11 @@ namespace eSprawozdania.Excel.Helpers
 			// Only the first documentation node counts. Later ones are collected but ignored.
 			if (descriptions != null && descriptions.FirstOrDefault() != null)
 			{
-				String underTest = descriptions.FirstOrDefault();
+				String firstDescription = descriptions.FirstOrDefault();
 				// This is a generic date type description, not a field label. When it appears, the
 				// local name is kept, and only DataOd and DataDo get spaced labels.
-				if (!XmlInfo.DescriptionExceptions.Contains(underTest))
-					result = underTest;
+				if (!XmlInfo.DescriptionExceptions.Contains(firstDescription))
+					result = firstDescription;
 				else
 				{
 					if (result == "DataOd")

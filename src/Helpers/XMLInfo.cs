@@ -225,14 +225,13 @@ namespace eSprawozdania.Excel.Helpers
 		/// </summary>
 		internal static BasicInfo GetBasicInfo(System.Xml.XmlReader reader)
 		{
-			BasicInfo info = new BasicInfo();
 			// The first Read is needed so that MoveToContent starts from a real node and skips the
 			// XML declaration.
 			reader.Read();
 			reader.MoveToContent();
 			String rootName = reader.LocalName;
 
-			info = GetInfo(reader);
+			BasicInfo info = GetInfo(reader);
 
 			if (rootName == "Bank")
 			{
