@@ -13,7 +13,7 @@ namespace eSprawozdania.Excel.Helpers
 		{
 			// The order of this list is the order of the sheets. Entries of Type "Wprowadzenie"
 			// have no Headers, so callers must allow null for them.
-			var result = new List<HeaderHelper>() {
+			return new List<HeaderHelper>() {
 					new HeaderHelper(){ Code = "Naglowek", Type = "Wprowadzenie", Header = "Wprowadzenie", Title = "Wprowadzenie" },
 					new HeaderHelper(){ Code = "WprowadzenieDoSprawozdaniaFinansowego", Type = "Wprowadzenie", Header = "Wprowadzenie", Title = "Wprowadzenie" },
 					new HeaderHelper(){ Code = "Aktywa", Type = "Standard", Header = "Bilans", Title = "Aktywa", Headers = new List<string>{"Aktywa", "Kwota na dzień kończący bieżący rok obrotowy", "Kwota na dzień kończący poprzedni rok obrotowy", "Przekształcone dane porównawcze za poprzedni rok obrotowy"}},
@@ -27,7 +27,6 @@ namespace eSprawozdania.Excel.Helpers
 					new HeaderHelper(){ Code = "DodatkoweInformacjeIObjasnienia", Type = "DodatkoweInformacje", Header = "Dodatkowe informacje i objaśnienia sprawozdania finansowego kasy", Title = "Dodat. inform. i objaśnienia", Headers = new List<string>{"", "Opis", "Nazwa załącznika"}},
 					new HeaderHelper(){ Code = "InformacjaDodatkowaDotyczacaPodatkuDochodowego", Type = "InfoDatatkowePodatek", Header = "Rozliczenie różnicy pomiędzy podstawą opodatkowania podatkiem dochodowym a wynikiem finansowym (zyskiem, stratą) brutto", Title = "Inform. Dodat. Dotycząca Podatku Dochodowego", Headers = new List<string>{"", "", "Rok bieżący", "Rok poprzedni"}},
 				};
-			return result;
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace eSprawozdania.Excel.Helpers.Headers
 			// Standard sections have four columns: a label, then the current year, the previous
 			// year and the restated comparatives. The tax section has two label columns, then the
 			// current and previous year.
-			var result = new List<HeaderHelper>() {
+			return new List<HeaderHelper>() {
 					new HeaderHelper(){ Code = "Naglowek", Type = "Wprowadzenie", Header = "Wprowadzenie", Title = "Wprowadzenie" },
 					new HeaderHelper(){ Code = "WprowadzenieDoSprawozdaniaFinansowego", Type = "Wprowadzenie", Header = "Wprowadzenie", Title = "Wprowadzenie" },
 					new HeaderHelper(){ Code = "Aktywa", Type = "Standard", Header = "Bilans", Title = "Aktywa", Headers = new List<string>{"Aktywa", "Kwota na dzień kończący bieżący rok obrotowy", "Kwota na dzień kończący poprzedni rok obrotowy", "Przekształcone dane porównawcze za poprzedni rok obrotowy"}},
@@ -27,7 +27,6 @@ namespace eSprawozdania.Excel.Helpers.Headers
 					new HeaderHelper(){ Code = "InformacjaDodatkowaDotyczacaPodatkuDochodowego", Type = "InfoDatatkowePodatek", Header = "Rozliczenie różnicy pomiędzy podstawą opodatkowania podatkiem dochodowym a wynikiem finansowym (zyskiem, stratą) brutto", Title = "Inform. Dodat. Dotycząca Podatku Dochodowego", Headers = new List<string>{"", "", "Rok bieżący", "Rok poprzedni"}},
 
 				};
-			return result;
 		}
 	}
 }
