@@ -90,7 +90,7 @@ namespace eSprawozdania.Excel
         /// Same numbering rule as the folder name, but probes for .xlsx files next to the XML file,
         /// not inside the folder that will be created.
         /// </summary>
-        private string GetDefaultXmlName()
+        private string GetDefaultExcelName()
         {
             int count = 1;
             string fileNameOnly = System.IO.Path.GetFileNameWithoutExtension(xmlFilePath_TextBox.Text);
@@ -135,13 +135,13 @@ namespace eSprawozdania.Excel
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.OverwritePrompt = false;
                 dlg.FileName = GetDefaultFolderName();
-                string xmlName = GetDefaultXmlName();
+                string excelName = GetDefaultExcelName();
                 if (dlg.ShowDialog() == true)
                 {
                     // CreateDirectory does not fail when the folder already exists, so a chosen
                     // existing folder is reused and the workbook is written into it.
                     DirectoryInfo dirInfo = Directory.CreateDirectory(dlg.FileName);
-                    string filePath = System.IO.Path.Combine(dirInfo.FullName, xmlName);
+                    string filePath = System.IO.Path.Combine(dirInfo.FullName, excelName);
 
                     // The reader and writer hold references to each other: the writer needs the
                     // reader set before CreateFile, and Read fills the workbook through
