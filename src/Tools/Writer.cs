@@ -312,7 +312,7 @@ namespace eSprawozdania.Excel.Tools
         /// </summary>
         internal double GetColumnWidth(int columnIndex)
         {
-            return xlPackage.Workbook.Worksheets[WorksheetIndex].Column(columnIndex).Width;
+            return GetColumnWidth(columnIndex, 1);
         }
 
         internal void SetRowHeight(int rowIndex, int rowCount, double height)
